@@ -8,7 +8,7 @@ using System.Drawing;
 
 using CalmeFen.Properties;
 using CalmeFen;
-using language;
+using static WindowsFormsApplication1.language;
 
 
 
@@ -143,8 +143,6 @@ namespace WindowsFormsApplication1
             }
 
             global_inizialization();
-            panel_left.VerticalScroll.Minimum = 500;
-            panel_left.VerticalScroll.Maximum = 500;
 
             // Once authorised, the panel backgrounds are removed and the language logos below are
             // never applied.
@@ -289,7 +287,10 @@ namespace WindowsFormsApplication1
             //PULISCO GLI ELEMENTI
             DirectoryInfo fileEntryPath = new DirectoryInfo(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + Util.global_variable.global_activity_id + "/IMAGES");
             int start_position = 5;
-            foreach (DirectoryInfo folder in fileEntryPath.GetDirectories("*")) //we check tall folders
+            DirectoryInfo[] folders = fileEntryPath.GetDirectories("*");
+            // Sorted by name, as Windows lists them; other file systems list them in any order.
+            System.Array.Sort(folders, (first, second) => string.Compare(first.Name, second.Name, StringComparison.OrdinalIgnoreCase));
+            foreach (DirectoryInfo folder in folders) //we check tall folders
             {
                 DirectoryInfo folderPath = new DirectoryInfo(fileEntryPath + "/" + folder.Name + "/");   //we select a folder
                 string[] folder_name = new string[2];
@@ -387,7 +388,9 @@ namespace WindowsFormsApplication1
 
                 DirectoryInfo folderPath = new DirectoryInfo(search_str[1]);   //we select a folder
                 FileInfo[] Images = folderPath.GetFiles("*.jpg");
-                // The file order is reversed, so pictures are laid out in descending name order.
+                // The files are sorted by name and reversed, so pictures are laid out in descending
+                // name order.
+                System.Array.Sort(Images, (first, second) => string.Compare(first.Name, second.Name, StringComparison.OrdinalIgnoreCase));
                 System.Array.Reverse(Images); //reverse the files (descending order)
 
                 foreach (FileInfo images in Images)     //search for locations of images

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Util;
+using static WindowsFormsApplication1.Util;
 
 namespace WindowsFormsApplication1
 {
