@@ -260,7 +260,7 @@ namespace WindowsFormsApplication1
 
         private void add_image(FileInfo file, int type, Size size)
         {
-            string[] fileData = { file.FullName, file.DirectoryName, file.Name, file.Directory.Name, file.DirectoryName, null, null };
+            string[] fileData = { file.FullName, file.DirectoryName, file.Name };
             Button picture = new Button();
             Stream file_image = File.OpenRead(file.FullName);
             Image image = Image.FromStream(file_image);
