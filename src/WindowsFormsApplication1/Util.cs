@@ -287,13 +287,12 @@ namespace WindowsFormsApplication1
 
 
 
-            // A missing tab colour is stored as yellow, but tab_color keeps its current value
-            // until the next load.
+            // A missing tab colour is stored as yellow and used as tab_color at once.
             if (settings.Count() > 17 && settings[17].Length > 0)
             { Util.global_variable.tab_color = Color.FromArgb(System.Convert.ToInt32(settings[17])); }
 
             else
-            { new Util().write_settings(17, Color.Yellow.ToArgb().ToString()); }
+            { Util.global_variable.tab_color = Color.Yellow; new Util().write_settings(17, Color.Yellow.ToArgb().ToString()); }
 
 
 

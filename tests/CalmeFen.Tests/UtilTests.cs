@@ -27,6 +27,7 @@ namespace CalmeFen.Tests
             Assert.Equal(1, Util.global_variable.randomization);
             Assert.Equal("Comic Sans MS", Util.global_variable.global_font);
             Assert.Equal(Color.Azure.ToArgb(), Util.global_variable.panel_right.ToArgb());
+            Assert.Equal(Color.Yellow.ToArgb(), Util.global_variable.tab_color.ToArgb());
             Assert.Equal(new[] { "1", "Comic Sans MS", "3", "0", Color.Yellow.ToArgb().ToString(), "0" }, File.ReadAllLines(Settings).Skip(13));
         }
 
