@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
 using Xunit;
@@ -18,7 +17,6 @@ namespace CalmeFen.Tests
         public void Scanning_steps_the_pointer_through_categories_pictures_talk_and_clear()
         {
             Util.global_variable.tab = 1;
-            File.AppendAllLines(Settings, new[] { "0", "Comic Sans MS", "3", "0", Color.Yellow.ToArgb().ToString() });
             Form1 board = OpenBoard();
             Panel left = Field<Panel>(board, "panel_left"), right = Field<Panel>(board, "panel_right");
             Field<Timer>(board, "timer_left").Stop();
