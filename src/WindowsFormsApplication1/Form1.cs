@@ -310,9 +310,12 @@ namespace WindowsFormsApplication1
                     Stream file_image = null;
                     file_image = File.OpenRead(file.FullName);
                     Image returnImage = Image.FromStream(file_image);
-                    picture.Image = returnImage;
-                    file_image.Close();
+                    // The button keeps a copy made while the stream is open, so it does not need
+                    // the stream after it is closed.
                     var dest = new Bitmap(returnImage);
+                    picture.Image = dest;
+                    returnImage.Dispose();
+                    file_image.Close();
                     var destPixels = dest.GetPixel(0, 0);
                     picture.FlatStyle = FlatStyle.Flat;
                     picture.BackColor = Color.White;
@@ -409,9 +412,10 @@ namespace WindowsFormsApplication1
                     Stream file_image = null;
                     file_image = File.OpenRead(images.FullName);
                     Image returnImage = Image.FromStream(file_image);
-                    picture.Image = returnImage;
-                    file_image.Close();
                     var dest = new Bitmap(returnImage);
+                    picture.Image = dest;
+                    returnImage.Dispose();
+                    file_image.Close();
                     var destPixels = dest.GetPixel(0, 0);
                     picture.FlatStyle = FlatStyle.Flat;
                     FontFamily fontFamily = new FontFamily("Comic Sans MS");
@@ -497,10 +501,10 @@ namespace WindowsFormsApplication1
                     Stream file_image = null;
                     file_image = File.OpenRead(b.Name);
                     Image returnImage = Image.FromStream(file_image);
-                    clone.Image = returnImage;
-                    clone.Image = Image.FromStream(file_image);
-                    file_image.Close();
                     var dest = new Bitmap(returnImage);
+                    clone.Image = dest;
+                    returnImage.Dispose();
+                    file_image.Close();
                     var destPixels = dest.GetPixel(0, 0);
                     clone.FlatStyle = FlatStyle.Flat;
                     FontFamily fontFamily = new FontFamily("Comic Sans MS");
@@ -544,6 +548,7 @@ namespace WindowsFormsApplication1
             
       
             this.panel_strip.Controls.Remove(b);
+            b.Image.Dispose();
             b.Dispose();
 
             //SORT FOR ALL THE ELEMENTS IN TOP PANEL
@@ -664,7 +669,16 @@ namespace WindowsFormsApplication1
         {
             if(panel.Controls != null)
             { 
+                 // The removed buttons and their pictures are disposed, or they would stay
+                 // allocated.
+                 Control[] removed = new Control[panel.Controls.Count];
+                 panel.Controls.CopyTo(removed, 0);
                  panel.Controls.Clear();
+                 foreach (Control picture in removed)
+                 {
+                     ((Button)picture).Image.Dispose();
+                     picture.Dispose();
+                 }
             }
        }
 
@@ -734,7 +748,7 @@ namespace WindowsFormsApplication1
         {
 
             this.Dispose();
-            form6.Show();
+            form6?.Show();
 
         }
 
@@ -777,6 +791,10 @@ namespace WindowsFormsApplication1
 
 
             reset_color(panel_left);
+            if (panel_left.Controls.Count == 0)
+            {
+                return;
+            }
 
 
 
@@ -918,7 +936,7 @@ namespace WindowsFormsApplication1
                 }
                 else if (panel_right.Controls[global_variable.loop_right_panel].Location.Y > panel_right.Height - 10)
                 {
-                    panel_right.AutoScrollPosition = new Point(0,panel_right.AutoScrollPosition.Y + panel_right.Controls[global_variable.loop_right_panel].Location.Y);
+                    panel_right.AutoScrollPosition = new Point(0,-panel_right.AutoScrollPosition.Y + panel_right.Controls[global_variable.loop_right_panel].Location.Y);
                     
                 }
                 

@@ -267,6 +267,7 @@ namespace WindowsFormsApplication1
             // Shrunk to fit inside the button and its border.
             float scale = Math.Min((size.Width - 16F) / image.Width, (size.Height - 16F) / image.Height);
             picture.Image = new Bitmap(image, (int)(image.Width * scale), (int)(image.Height * scale));
+            image.Dispose();
             file_image.Close();
             picture.FlatStyle = FlatStyle.Flat;
             picture.BackColor = Color.White;

@@ -61,7 +61,7 @@ namespace CalmeFen.Tests
             Picture(data + "/u1/a1/IMAGES/2-2", "2-21");
         }
 
-        static void Picture(string folder, string name)
+        protected static void Picture(string folder, string name)
         {
             using (Bitmap bitmap = new Bitmap(40, 40))
             {

@@ -37,6 +37,11 @@ namespace CalmeFen.Tests
             Assert.Equal(right.Controls[0].Top + 151, right.Controls[4].Top);
             Assert.Equal("0-1", File.ReadAllText(Food + "/logfolder1.txt"));
             Assert.Equal(new[] { "folder1_c.wav async" }, played);
+
+            Button first = (Button)right.Controls[0];
+            Tap(Find(Field<Panel>(board, "panel_left"), "folder2.jpg"));
+            Assert.True(first.IsDisposed);
+            Assert.Throws<System.ArgumentException>(() => first.Image.Width);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
 using Xunit;
@@ -45,6 +46,24 @@ namespace CalmeFen.Tests
             Raise(left, "Click", System.EventArgs.Empty);
             Assert.True(Field<Timer>(board, "timer_left").Enabled);
             Assert.False(Field<Timer>(board, "timer_right").Enabled);
+
+            for (int i = 6; i <= 28; i++)
+            {
+                Picture(Food, i + "-" + (9 + i));
+            }
+            Tap(Find(left, "folder1.jpg"));
+            Field<Timer>(board, "timer_right").Stop();
+            for (int step = 0; step < 28; step++)
+            {
+                Call(board, "timer_right_Tick");
+                Assert.InRange(right.Controls[step].Top, 0, right.ClientSize.Height);
+            }
+
+            Directory.Delete(Food, true);
+            Directory.Delete(data + "/u1/a1/IMAGES/2-2", true);
+            board.LoadLeftPanel();
+            Raise(left, "Click", System.EventArgs.Empty);
+            Call(board, "timer1_Tick");
         }
     }
 }

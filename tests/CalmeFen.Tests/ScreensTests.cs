@@ -40,6 +40,10 @@ namespace CalmeFen.Tests
 
             Field<Button>(activities, "button_exit").PerformClick();
             Assert.True(Open<Form4>().Visible);
+
+            board = new Form1(new Form4(), new Form5());
+            Raise(board, "FormClosed", new FormClosedEventArgs(CloseReason.UserClosing));
+            Assert.True(board.IsDisposed);
         }
 
         [Fact]
