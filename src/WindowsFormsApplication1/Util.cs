@@ -94,7 +94,7 @@ namespace WindowsFormsApplication1
         [DllImport("winmm.DLL", EntryPoint = "PlaySound", SetLastError = true, CharSet = CharSet.Unicode, ThrowOnUnmappableChar = true)]
         public static extern bool PlaySound(string szSound, IntPtr hMod, PlaySoundFlags flags);
 
-        [DllImport("winmm.dll", EntryPoint = "mciSendStringA", ExactSpelling = true, SetLastError = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
+        [DllImport("winmm.dll", EntryPoint = "mciSendStringA", ExactSpelling = true, SetLastError = true, CharSet = CharSet.Ansi)]
         private static extern int mciSendString(string lpstrCommand, string lpstrReturnString, int uReturnLength, int hwndCallback);
 
 
@@ -183,16 +183,13 @@ namespace WindowsFormsApplication1
         {
 
 
-            string[] settings;
-
-
             // Lines starting with "/" and blank lines are removed first, so the row indexes below
             // count only data rows.
             clean_setting(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + Util.global_variable.global_activity_id + "/settings.txt");
 
 
 
-            settings = System.IO.File.ReadAllLines(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + Util.global_variable.global_activity_id + "/settings.txt");
+            string[] settings = System.IO.File.ReadAllLines(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + Util.global_variable.global_activity_id + "/settings.txt");
 
 
 
@@ -311,8 +308,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void write_settings(int row, string value)
         {
-            string[] settings;
-            settings = System.IO.File.ReadAllLines(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + Util.global_variable.global_activity_id + "/settings.txt");
+            string[] settings = System.IO.File.ReadAllLines(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + Util.global_variable.global_activity_id + "/settings.txt");
             if (settings.Count() > row)
             {
                 settings[row] = value;
@@ -384,18 +380,17 @@ namespace WindowsFormsApplication1
             // info must contain a "-", or indexing [1] throws.
             string[] part = info.Split('-');
             string part1 = part[0];
-            string part2 = info.Split('-')[1];
-            string[] fileinfo1;
-            fileinfo1 = System.IO.File.ReadAllLines(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + "activity.txt");
-            for (int nbrrow = 0; nbrrow < fileinfo1.Count(); nbrrow++)
+            string part2 = part[1];
+            string[] rows = System.IO.File.ReadAllLines(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + "activity.txt");
+            for (int nbrrow = 0; nbrrow < rows.Count(); nbrrow++)
             {
-                if (fileinfo1[nbrrow] == info)
+                if (rows[nbrrow] == info)
                 {
-                    fileinfo1[nbrrow] = part1 + "-" + new_value;
+                    rows[nbrrow] = part1 + "-" + new_value;
                 }
             }
 
-            System.IO.File.WriteAllLines(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + "activity.txt", fileinfo1);
+            System.IO.File.WriteAllLines(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + "activity.txt", rows);
             clean_empty_row(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + "activity.txt");
 
         }
@@ -409,18 +404,17 @@ namespace WindowsFormsApplication1
         {
             string[] part = info.Split('-');
             string part1 = part[0];
-            string part2 = info.Split('-')[1];
-            string[] fileinfo1;
-            fileinfo1 = System.IO.File.ReadAllLines(Util.global_variable.path + "/" + "users.txt");
-            for (int nbrrow = 0; nbrrow < fileinfo1.Count(); nbrrow++)
+            string part2 = part[1];
+            string[] rows = System.IO.File.ReadAllLines(Util.global_variable.path + "/" + "users.txt");
+            for (int nbrrow = 0; nbrrow < rows.Count(); nbrrow++)
             {
-                if (fileinfo1[nbrrow] == info)
+                if (rows[nbrrow] == info)
                 {
-                    fileinfo1[nbrrow] = part1 + "-" + new_value;
+                    rows[nbrrow] = part1 + "-" + new_value;
                 }
             }
 
-            System.IO.File.WriteAllLines(Util.global_variable.path + "/" + "users.txt", fileinfo1);
+            System.IO.File.WriteAllLines(Util.global_variable.path + "/" + "users.txt", rows);
             clean_empty_row(Util.global_variable.path + "/" + "users.txt");
         }
 
@@ -508,13 +502,12 @@ namespace WindowsFormsApplication1
             if (file.Exists && file.Length > 0)
             {
                 string[] rows = System.IO.File.ReadAllLines(path);
-                int tempsize = 0;
                 // The file is deleted and rebuilt by appending, so if a write fails midway only
                 // the rows already appended remain.
                 System.IO.File.Delete(path);
                 for (int nbrrow = 0; nbrrow < rows.Count(); nbrrow++)
                 {
-                    if (rows[nbrrow].ToString()[0].ToString() != "/") //diverso da /
+                    if (rows[nbrrow][0] != '/') //diverso da /
                     {
                         System.IO.File.AppendAllText(path, rows[nbrrow] + Environment.NewLine);
                     }
@@ -533,7 +526,6 @@ namespace WindowsFormsApplication1
             if (file.Exists && file.Length > 0)
             {
                 string[] rows = System.IO.File.ReadAllLines(path);
-                int tempsize = 0;
                 System.IO.File.Delete(path);
 
                 for (int nbrrow = 0; nbrrow < rows.Count(); nbrrow++)
@@ -559,10 +551,9 @@ namespace WindowsFormsApplication1
         {
             string path = "";
 
-            string image = "";
             // Every "x" is removed, not only a leading one, before ".jpg" is stripped: "x12.jpg"
             // gives log12.txt.
-            image = info[2].Replace("x", "");
+            string image = info[2].Replace("x", "");
             image = image.Replace(".jpg", "");
             if (type == 0)
             {
@@ -574,9 +565,8 @@ namespace WindowsFormsApplication1
             // "x3-12.jpg" also gives log12.txt.
             if (type == 1)
             {
-                string[] part2;
-                part2 = image.Split('-');
-                image = part2[1] + ".txt";
+                string[] parts = image.Split('-');
+                image = parts[1] + ".txt";
                 path = info[1] + "/log" + image;
             }
 
@@ -585,32 +575,23 @@ namespace WindowsFormsApplication1
             if (!System.IO.File.Exists(path))
             {
                 if (user_type == 0)
-                { nbr = "0" + "-" + "1"; }
+                { nbr = "0-1"; }
 
                 if (user_type == 1)
-                { nbr = "1" + "-" + "0"; }
+                { nbr = "1-0"; }
             }
             else
             {
-                string actualnbr = System.IO.File.ReadAllLines(path)[0];
-                string[] parts;
-                parts = actualnbr.Split('-');
+                string[] parts = System.IO.File.ReadAllLines(path)[0].Split('-');
                 if (user_type == 0)
                 {
-                    string user = "";
                     // Counts are parsed as short, so a stored value above 32767 throws.
-                    int tempint = short.Parse(parts[1]) + 1;
-                    user = tempint.ToString();
-                    nbr = parts[0] + "-" + user;
+                    nbr = parts[0] + "-" + (short.Parse(parts[1]) + 1);
                 }
 
                 if (user_type == 1)
                 {
-                    string admin;
-                    admin = "";
-
-                    admin = (short.Parse(parts[0]) + 1).ToString();
-                    nbr = admin + "-" + parts[1];
+                    nbr = (short.Parse(parts[0]) + 1) + "-" + parts[1];
                 }
 
             }
@@ -629,9 +610,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         public Color find_color(string value)
         {
-            Color color;
-            color = new Color();
-            color = SystemColors.Control;
+            Color color = SystemColors.Control;
             if (value == "1")
             {
                 color = Color.Gray;
@@ -678,7 +657,6 @@ namespace WindowsFormsApplication1
         public TextImageRelation position_text(string value)
         {
             TextImageRelation pos = TextImageRelation.Overlay;
-            pos = TextImageRelation.Overlay;
             if (value == "1")
             {
                 pos = TextImageRelation.TextAboveImage;
@@ -715,9 +693,8 @@ namespace WindowsFormsApplication1
             }
             if (type == 1)
             {
-                string[] part2;
-                part2 = image.Split('-');
-                path = info[1] + "/type" + part2[1] + ".txt";
+                string[] parts = image.Split('-');
+                path = info[1] + "/type" + parts[1] + ".txt";
 
             }
 
@@ -767,10 +744,8 @@ namespace WindowsFormsApplication1
             string path = "";
 
 
-            string fontname = Util.global_variable.global_font;
-
             // FontFamily throws when the font named in settings is not installed.
-            System.Drawing.FontFamily fontpers = new System.Drawing.FontFamily(fontname);
+            FontFamily font_family = new FontFamily(Util.global_variable.global_font);
             string image = info[2].Replace("x", "").Replace(".jpg", "");
 
             if (type == 0)
@@ -779,9 +754,8 @@ namespace WindowsFormsApplication1
             }
             if (type == 1)
             {
-                string[] part2;
-                part2 = image.Split('-');
-                path = info[1] + "/info" + part2[1] + ".txt";
+                string[] parts = image.Split('-');
+                path = info[1] + "/info" + parts[1] + ".txt";
             }
 
             string[] text = new string[4];
@@ -815,7 +789,7 @@ namespace WindowsFormsApplication1
                     {
                         size = 12;
                     }
-                    button.Font = new Font(fontpers, size, System.Drawing.FontStyle.Regular);
+                    button.Font = new Font(font_family, size, System.Drawing.FontStyle.Regular);
 
                     button.TextImageRelation = new Util().position_text(text[1]);
                 }
@@ -836,7 +810,7 @@ namespace WindowsFormsApplication1
                     }
 
 
-                    button.Font = new Font(fontpers, size, System.Drawing.FontStyle.Regular);
+                    button.Font = new Font(font_family, size, System.Drawing.FontStyle.Regular);
 
 
 
@@ -854,18 +828,12 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void play_file(string[] info, int type, int panel)
         {
-            string image = info[2].Replace("x", "");
-            image = image.Replace(".jpg", "");
+            string image = info[2].Replace("x", "").Replace(".jpg", "");
 
-            if (type == 0)
-            {
-                image = image.Replace(".jpg", "");
-            }
             if (type == 1)
             {
-                string[] part2;
-                part2 = image.Split('-');
-                image = part2[1];
+                string[] parts = image.Split('-');
+                image = parts[1];
 
             }
 
