@@ -1,13 +1,11 @@
 using System;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
 
 
 using CalmeFen.Properties;
-using CalmeFen;
 using static WindowsFormsApplication1.language;
 
 
@@ -183,8 +181,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void manage_clear_talk()
         {
-            FontFamily fontFamily;
-            fontFamily = new FontFamily(Util.global_variable.global_font);
+            FontFamily fontFamily = new FontFamily(Util.global_variable.global_font);
             this.button_play.Font = new Font(fontFamily, 16, FontStyle.Regular);
             if (Util.global_variable.language == 0)
             {
@@ -260,8 +257,7 @@ namespace WindowsFormsApplication1
             Util.global_variable.user_type = 0; //this become the default user (no settings enabled)
             new Util().clean_setting(Util.global_variable.path + "/" + Util.global_variable.global_user_id + "/" + Util.global_variable.global_activity_id);
 
-            // Scanning starts only if the left panel has at least one button, because timer1_Tick
-            // indexes Controls[0] without checking.
+            // Scanning starts only if the left panel has at least one button.
             if(Util.global_variable.tab == 1 && this.panel_left.Controls.Count > 0)
             {
                 tab_functionality();
@@ -293,10 +289,9 @@ namespace WindowsFormsApplication1
             foreach (DirectoryInfo folder in folders) //we check tall folders
             {
                 DirectoryInfo folderPath = new DirectoryInfo(fileEntryPath + "/" + folder.Name + "/");   //we select a folder
-                string[] folder_name = new string[2];
                 // The folder name must contain '-'. The part after the first '-' names the cover
                 // image, for example "x-12" looks for "folder12.jpg".
-                folder_name = folder.Name.Split('-');
+                string[] folder_name = folder.Name.Split('-');
                 foreach (FileInfo file in folderPath.GetFiles("folder" + folder_name[1] + ".jpg"))     //search for location of image
                 {
                     // Tag layout: 0 full path, 1 directory, 2 file name, 3 directory name, 4
@@ -307,8 +302,7 @@ namespace WindowsFormsApplication1
 
                 
                     //PROPERTIES OF BOTHONS
-                    Stream file_image = null;
-                    file_image = File.OpenRead(file.FullName);
+                    Stream file_image = File.OpenRead(file.FullName);
                     Image returnImage = Image.FromStream(file_image);
                     // The button keeps a copy made while the stream is open, so it does not need
                     // the stream after it is closed.
@@ -316,7 +310,6 @@ namespace WindowsFormsApplication1
                     picture.Image = dest;
                     returnImage.Dispose();
                     file_image.Close();
-                    var destPixels = dest.GetPixel(0, 0);
                     picture.FlatStyle = FlatStyle.Flat;
                     picture.BackColor = Color.White;
                     picture.ForeColor = Color.Black;
@@ -373,9 +366,8 @@ namespace WindowsFormsApplication1
             timer_left.Stop();
             
 
-            // Here y is the horizontal coordinate and x the vertical one: the Point is built as
-            // (y, x). z counts the position within a row, starting at 1.
-            int x = 12, y = 30, z = 1, counter = 0, raw = 0;
+            // z counts the position within a row, starting at 1.
+            int x = 30, y = 12, z = 1, counter = 0;
 
             Button b = (Button)Sender;
             string[] search_str = (string[]) b.Tag;
@@ -409,43 +401,35 @@ namespace WindowsFormsApplication1
                     picture.Name = images.FullName;
 
                     //PROPERTIES OF BOTHONS
-                    Stream file_image = null;
-                    file_image = File.OpenRead(images.FullName);
+                    Stream file_image = File.OpenRead(images.FullName);
                     Image returnImage = Image.FromStream(file_image);
                     var dest = new Bitmap(returnImage);
                     picture.Image = dest;
                     returnImage.Dispose();
                     file_image.Close();
-                    var destPixels = dest.GetPixel(0, 0);
                     picture.FlatStyle = FlatStyle.Flat;
-                    FontFamily fontFamily = new FontFamily("Comic Sans MS");
                     picture.BackColor = Color.White;
                     picture.ForeColor = Color.Black;
-                    picture.Location = new Point(y, x);
+                    picture.Location = new Point(x, y);
                     picture.MouseDown += new MouseEventHandler(this.picture_click_right);
                     picture.Tag = fileDataRight;
                     picture.BackgroundImageLayout = ImageLayout.Stretch;
                     new Util().create_border(fileDataRight, picture, this.panel_right.BackColor, 1, 0);
                     new Util().create_text(fileDataRight, picture, 1,0);
-                    if(picture.Height == 144 && raw == 0)
-                    {
-                        raw = 1;
-                    }
                     picture.Size = new Size(140,140);
 
                     //PROPERTIES OF BOTHONS                    
                     this.panel_right.Controls.Add(picture);
                     // Columns are 170 pixels apart (140 wide plus a 30 gap): left edges at 30,
                     // 200, 370 and 540.
-                    y = y + picture.Size.Width + 30;
+                    x = x + picture.Size.Width + 30;
                     // z runs 1 to 4 before wrapping, so each row holds four pictures. Rows are 151
                     // pixels apart (140 plus 11).
                     if (z > 3)
                     {
-                        x = x + picture.Size.Height + 11;
-                        y = 30;
+                        y = y + picture.Size.Height + 11;
+                        x = 30;
                         z = 0;
-                        raw = 0;
                         }
                     z++;
                     }
@@ -498,14 +482,12 @@ namespace WindowsFormsApplication1
                 if (flag == 0)
                 { 
                     new Util().write_log(search_images, Util.global_variable.user_type, 1);
-                    Stream file_image = null;
-                    file_image = File.OpenRead(b.Name);
+                    Stream file_image = File.OpenRead(b.Name);
                     Image returnImage = Image.FromStream(file_image);
                     var dest = new Bitmap(returnImage);
                     clone.Image = dest;
                     returnImage.Dispose();
                     file_image.Close();
-                    var destPixels = dest.GetPixel(0, 0);
                     clone.FlatStyle = FlatStyle.Flat;
                     FontFamily fontFamily = new FontFamily("Comic Sans MS");
                     clone.Font = new Font(fontFamily, 12, FontStyle.Regular);
@@ -516,8 +498,7 @@ namespace WindowsFormsApplication1
                     clone.MouseDown += new MouseEventHandler(this.picture_click_strip);
                     clone.Size = new Size(140, 140);
 
-                    int start_position = 0;
-                    start_position = Form1.global_variable.previous_position + 30;
+                    int start_position = Form1.global_variable.previous_position + 30;
                     // The scroll position is reset before placing the button. Location is relative
                     // to the scrolled view, so setting it while scrolled would offset the button.
                     panel_strip.AutoScrollPosition = new Point(0, 0);
@@ -563,9 +544,7 @@ namespace WindowsFormsApplication1
             {
                 if (picture is Button)
                 {
-                    int new_position = 0;
-                    new_position = start_position + 30;
-                    picture.Location = new Point(new_position, 10);
+                    picture.Location = new Point(start_position + 30, 10);
                     Form1.global_variable.counter_strip = Form1.global_variable.counter_strip + 1;
                     start_position = picture.Location.X + picture.Size.Width;
 
