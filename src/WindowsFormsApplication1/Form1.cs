@@ -764,7 +764,7 @@ namespace WindowsFormsApplication1
         /// to its centre, then advances the index. Past the last control, it wraps to 0 and scrolls
         /// back to the top.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timer_left_Tick(object sender, EventArgs e)
         {
             
 
@@ -1095,7 +1095,7 @@ protected override void Dispose(bool disposing)
             // timer_left
             // 
             this.timer_left.Interval = 1000;
-            this.timer_left.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer_left.Tick += new System.EventHandler(this.timer_left_Tick);
             // 
             // timer_right
             // 

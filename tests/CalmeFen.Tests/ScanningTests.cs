@@ -22,9 +22,9 @@ namespace CalmeFen.Tests
             Panel left = Field<Panel>(board, "panel_left"), right = Field<Panel>(board, "panel_right");
             Field<Timer>(board, "timer_left").Stop();
 
-            Call(board, "timer1_Tick");
+            Call(board, "timer_left_Tick");
             Assert.Equal(Centre(left.Controls[0]), Cursor.Position);
-            Call(board, "timer1_Tick");
+            Call(board, "timer_left_Tick");
             Assert.Equal(Centre(left.Controls[1]), Cursor.Position);
             Assert.Equal(Color.Yellow.ToArgb(), left.Controls[1].BackColor.ToArgb());
             Assert.NotEqual(Color.Yellow.ToArgb(), left.Controls[0].BackColor.ToArgb());
@@ -63,7 +63,7 @@ namespace CalmeFen.Tests
             Directory.Delete(data + "/u1/a1/IMAGES/2-2", true);
             board.LoadLeftPanel();
             Raise(left, "Click", System.EventArgs.Empty);
-            Call(board, "timer1_Tick");
+            Call(board, "timer_left_Tick");
         }
     }
 }
